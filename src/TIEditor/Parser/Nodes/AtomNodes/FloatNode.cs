@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using Antlr.Runtime;
+
+namespace TIEditor.Parser.Nodes.AtomNodes
+{
+  public class FloatNode : NumberNode
+  {
+    public FloatNode(IToken token)
+      : base(token)
+    {
+    }
+
+    public override bool CheckSematics(Scope scope, List<TiError> errors)
+    {
+      float value;
+      // Parse uses the current culture, and text that float cannot read is reported with one-based
+      // line and column.
+      if (!float.TryParse(Text, out value))
+      {
+        errors.Add(new TiError
+        {
+          Line = Line + 1,
+          Column = CharPositionInLine + 1,
+          Message = "Integral constant is too large."
+        });
+        return false;
+      }
+      return true;
+    }
+  }
+}
