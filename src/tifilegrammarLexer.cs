@@ -2,12 +2,41 @@ using System;
 using Antlr.Runtime;
 using IList 		= System.Collections.IList;
 using ArrayList 	= System.Collections.ArrayList;
-using Stack 		= Antlr.Runtime.Collections.StackList;
 
 using IDictionary	= System.Collections.IDictionary;
 using Hashtable 	= System.Collections.Hashtable;
 
 public class tifilegrammarLexer : Lexer {
+    // Antlr3.Runtime 3.5.1 names the channels TokenChannels and has no UnpackEncodedStringArray.
+    private const int DEFAULT_TOKEN_CHANNEL = TokenChannels.Default;
+    private const int HIDDEN = TokenChannels.Hidden;
+    private static short[][] UnpackEncodedStringArray(string[] encoded) { return System.Array.ConvertAll(encoded, DFA.UnpackEncodedString); }
+
+    // The tables of the DFAs below are empty, so the lexer's decisions look ahead in the text itself.
+    private bool LookingAt(string text)
+    {
+        for (int i = 0; i < text.Length; i++)
+            if (input.LA(i + 1) != text[i]) return false;
+        return true;
+    }
+
+    // A section's text runs up to its end marker (alternative 2 leaves the loop).
+    private int LoopUntil(string end)
+    {
+        return input.LA(1) == CharStreamConstants.EndOfFile || LookingAt(end) ? 2 : 1;
+    }
+
+    // The alternatives of Tokens, in order: T__12, WS, HEADER, PROLOG, METADATA, DATA, EPILOG, FOOTER.
+    private int PredictToken()
+    {
+        string[] markers = { "\n$$$PROLOG", "\n$$$METADATA", "\n$$$DATA", "\n$$$EPILOG", "\n$$$PROGRAM_GENERATED_FILE END" };
+        for (int i = 0; i < markers.Length; i++)
+            if (LookingAt(markers[i])) return i + 4;
+        if (LookingAt("<EOF>")) return 1;
+        if (LookingAt("$$$")) return 3;
+        if (" \t\r\n".IndexOf((char) input.LA(1)) >= 0) return 2;
+        throw new NoViableAltException("", 6, 0, input);
+    }
     public const int EPILOG=10;
     public const int START_NODE=4;
     public const int WS=5;
@@ -33,15 +62,11 @@ public class tifilegrammarLexer : Lexer {
 	private void InitializeCyclicDFAs()
 	{
     	this.dfa1 = new DFA1(this);
-    	this.dfa2 = new DFA2(this);
-    	this.dfa3 = new DFA3(this);
-    	this.dfa4 = new DFA4(this);
-    	this.dfa5 = new DFA5(this);
+    	this.dfa2 = new DFA2(this, DFA2_SpecialStateTransition);
+    	this.dfa3 = new DFA3(this, DFA3_SpecialStateTransition);
+    	this.dfa4 = new DFA4(this, DFA4_SpecialStateTransition);
+    	this.dfa5 = new DFA5(this, DFA5_SpecialStateTransition);
     	this.dfa6 = new DFA6(this);
-	    this.dfa2.specialStateTransitionHandler = new DFA.SpecialStateTransitionHandler(DFA2_SpecialStateTransition);
-	    this.dfa3.specialStateTransitionHandler = new DFA.SpecialStateTransitionHandler(DFA3_SpecialStateTransition);
-	    this.dfa4.specialStateTransitionHandler = new DFA.SpecialStateTransitionHandler(DFA4_SpecialStateTransition);
-	    this.dfa5.specialStateTransitionHandler = new DFA.SpecialStateTransitionHandler(DFA5_SpecialStateTransition);
 	}
 
     public tifilegrammarLexer() 
@@ -63,7 +88,7 @@ public class tifilegrammarLexer : Lexer {
         int alt6 = 8;
         try
         {
-            alt6 = dfa6.Predict(input);
+            alt6 = PredictToken();
         }
         catch (Exception e)
         {
@@ -184,7 +209,7 @@ public class tifilegrammarLexer : Lexer {
     		int _type = HEADER;
     		int _channel = DEFAULT_TOKEN_CHANNEL;
         int alt1 = 2;
-        alt1 = dfa1.Predict(input);
+        alt1 = input.LA(26) == '\r' ? 1 : 2;
         switch (alt1) 
         {
             case 1 :
@@ -238,7 +263,7 @@ public class tifilegrammarLexer : Lexer {
             do 
             {
                 int alt2 = 2;
-                alt2 = dfa2.Predict(input);
+                alt2 = LoopUntil("\n$$$END PROLOG");
                 if (alt2 != 1)
                 {
                     break;
@@ -272,7 +297,7 @@ public class tifilegrammarLexer : Lexer {
             do 
             {
                 int alt3 = 2;
-                alt3 = dfa3.Predict(input);
+                alt3 = LoopUntil("\n$$$END METADATA");
                 if (alt3 != 1)
                 {
                     break;
@@ -306,7 +331,7 @@ public class tifilegrammarLexer : Lexer {
             do 
             {
                 int alt4 = 2;
-                alt4 = dfa4.Predict(input);
+                alt4 = LoopUntil("\n$$$END DATA");
                 if (alt4 != 1)
                 {
                     break;
@@ -340,7 +365,7 @@ public class tifilegrammarLexer : Lexer {
             do 
             {
                 int alt5 = 2;
-                alt5 = dfa5.Predict(input);
+                alt5 = LoopUntil("\n$$$END EPILOG");
                 if (alt5 != 1)
                 {
                     break;
@@ -436,7 +461,7 @@ public class tifilegrammarLexer : Lexer {
 	static readonly char[] DFA1_max = DFA.UnpackEncodedStringToUnsignedChars(DFA1_maxS);
 	static readonly short[] DFA1_accept = DFA.UnpackEncodedString(DFA1_acceptS);
 	static readonly short[] DFA1_special = DFA.UnpackEncodedString(DFA1_specialS);
-	static readonly short[][] DFA1_transition = DFA.UnpackEncodedStringArray(DFA1_transitionS);
+	static readonly short[][] DFA1_transition = UnpackEncodedStringArray(DFA1_transitionS);
 
 	protected class DFA1 : DFA
 	{
@@ -498,11 +523,11 @@ public class tifilegrammarLexer : Lexer {
 	static readonly char[] DFA2_max = DFA.UnpackEncodedStringToUnsignedChars(DFA2_maxS);
 	static readonly short[] DFA2_accept = DFA.UnpackEncodedString(DFA2_acceptS);
 	static readonly short[] DFA2_special = DFA.UnpackEncodedString(DFA2_specialS);
-	static readonly short[][] DFA2_transition = DFA.UnpackEncodedStringArray(DFA2_transitionS);
+	static readonly short[][] DFA2_transition = UnpackEncodedStringArray(DFA2_transitionS);
 
 	protected class DFA2 : DFA
 	{
-		public DFA2( BaseRecognizer recognizer )
+		public DFA2( BaseRecognizer recognizer, SpecialStateTransitionHandler specialStateTransition ) : base(specialStateTransition)
 		{
 	    	this.recognizer = recognizer;
 	    	this.decisionNumber = 2;
@@ -562,11 +587,11 @@ public class tifilegrammarLexer : Lexer {
 	static readonly char[] DFA3_max = DFA.UnpackEncodedStringToUnsignedChars(DFA3_maxS);
 	static readonly short[] DFA3_accept = DFA.UnpackEncodedString(DFA3_acceptS);
 	static readonly short[] DFA3_special = DFA.UnpackEncodedString(DFA3_specialS);
-	static readonly short[][] DFA3_transition = DFA.UnpackEncodedStringArray(DFA3_transitionS);
+	static readonly short[][] DFA3_transition = UnpackEncodedStringArray(DFA3_transitionS);
 
 	protected class DFA3 : DFA
 	{
-		public DFA3( BaseRecognizer recognizer )
+		public DFA3( BaseRecognizer recognizer, SpecialStateTransitionHandler specialStateTransition ) : base(specialStateTransition)
 		{
 	    	this.recognizer = recognizer;
 	    	this.decisionNumber = 3;
@@ -622,11 +647,11 @@ public class tifilegrammarLexer : Lexer {
 	static readonly char[] DFA4_max = DFA.UnpackEncodedStringToUnsignedChars(DFA4_maxS);
 	static readonly short[] DFA4_accept = DFA.UnpackEncodedString(DFA4_acceptS);
 	static readonly short[] DFA4_special = DFA.UnpackEncodedString(DFA4_specialS);
-	static readonly short[][] DFA4_transition = DFA.UnpackEncodedStringArray(DFA4_transitionS);
+	static readonly short[][] DFA4_transition = UnpackEncodedStringArray(DFA4_transitionS);
 
 	protected class DFA4 : DFA
 	{
-		public DFA4( BaseRecognizer recognizer )
+		public DFA4( BaseRecognizer recognizer, SpecialStateTransitionHandler specialStateTransition ) : base(specialStateTransition)
 		{
 	    	this.recognizer = recognizer;
 	    	this.decisionNumber = 4;
@@ -684,11 +709,11 @@ public class tifilegrammarLexer : Lexer {
 	static readonly char[] DFA5_max = DFA.UnpackEncodedStringToUnsignedChars(DFA5_maxS);
 	static readonly short[] DFA5_accept = DFA.UnpackEncodedString(DFA5_acceptS);
 	static readonly short[] DFA5_special = DFA.UnpackEncodedString(DFA5_specialS);
-	static readonly short[][] DFA5_transition = DFA.UnpackEncodedStringArray(DFA5_transitionS);
+	static readonly short[][] DFA5_transition = UnpackEncodedStringArray(DFA5_transitionS);
 
 	protected class DFA5 : DFA
 	{
-		public DFA5( BaseRecognizer recognizer )
+		public DFA5( BaseRecognizer recognizer, SpecialStateTransitionHandler specialStateTransition ) : base(specialStateTransition)
 		{
 	    	this.recognizer = recognizer;
 	    	this.decisionNumber = 5;
@@ -748,7 +773,7 @@ public class tifilegrammarLexer : Lexer {
 	static readonly char[] DFA6_max = DFA.UnpackEncodedStringToUnsignedChars(DFA6_maxS);
 	static readonly short[] DFA6_accept = DFA.UnpackEncodedString(DFA6_acceptS);
 	static readonly short[] DFA6_special = DFA.UnpackEncodedString(DFA6_specialS);
-	static readonly short[][] DFA6_transition = DFA.UnpackEncodedStringArray(DFA6_transitionS);
+	static readonly short[][] DFA6_transition = UnpackEncodedStringArray(DFA6_transitionS);
 
 	protected class DFA6 : DFA
 	{

@@ -121,12 +121,12 @@ public class tifilegrammarParser : Parser
 
                 // A nil root gathers the rewritten nodes; RulePostProcessing later collapses it to
                 // its single child.
-                root_0 = (CommonTree)adaptor.GetNilNode();
+                root_0 = (CommonTree)adaptor.Nil();
                 // 20:31: -> ^( START_NODE HEADER FOOTER )
                 {
                     // ^( START_NODE HEADER FOOTER )
                     {
-                        CommonTree root_1 = (CommonTree)adaptor.GetNilNode();
+                        CommonTree root_1 = (CommonTree)adaptor.Nil();
                         // START_NODE becomes the root, so HEADER and FOOTER end up as its first
                         // and second children.
                         root_1 = (CommonTree)adaptor.BecomeRoot((CommonTree)adaptor.Create(START_NODE, "START_NODE"), root_1);
@@ -163,10 +163,10 @@ public class tifilegrammarParser : Parser
         return retval;
     }
     // $ANTLR end "program"
-    public class program_return : ParserRuleReturnScope
+    public class program_return : ParserRuleReturnScope<IToken>
     {
         private CommonTree tree;
-        override public object Tree
+        public object Tree
         {
             get { return tree; }
             set { tree = (CommonTree)value; }

@@ -18,6 +18,7 @@ using TIEditor.Parser.Nodes.StatementNodes;
 using IDE;
 using DefinedFunction = IDE.DefinedFunction;
 using SystemVariable = IDE.SystemVariable;
+using TreeNode = TIEditor.Parser.TreeNode;
 
 namespace TIEditor
 {
@@ -848,9 +849,9 @@ namespace TIEditor
                             }
                         }
 
-                        // Token type 53 is collected as an identifier. Duplicates are removed
-                        // without regard to case, and the first spelling seen is kept.
-                        if (token.Type == 53)
+                        // Identifier tokens are collected. Duplicates are removed without regard
+                        // to case, and the first spelling seen is kept.
+                        if (token.Type == tigrammarLexer.ID)
                         {
                             if (identifiers.Find(id => id.ToLower().CompareTo(token.Text.ToLower()) == 0) == null)
                                 identifiers.Add(token.Text);
@@ -873,7 +874,7 @@ namespace TIEditor
             // Names that match a system variable, compared after lower-casing, are excluded
             // because the provider loads those separately.
             return from id in identifiers
-                where SystemVariablesDefinitions.Select(x => x.Name).ToList().Find(v => v.CompareTo(id.ToLower()) == 0) == null
+                where SystemVariablesDefinitions.Select(x => x.Name).ToList().Find(v => v.ToLower().CompareTo(id.ToLower()) == 0) == null
                 select id;
         }
 
@@ -899,7 +900,7 @@ namespace TIEditor
 
                 p.TreeAdaptor = adaptor;
 
-                tigrammarParser.program_return program = p.program();
+                var program = p.program();
 
                 List<TiError> lexicalErrors = new List<TiError>();
 
@@ -922,10 +923,10 @@ namespace TIEditor
 
                 while (lastToken.Type != tigrammarLexer.EOF)
                 {
-                    // A token of type 57 (checked here as a comment) that falls on a line where an
+                    // A comment token that falls on a line where an
                     // earlier token was seen is an error. Only tokens not on channel 99 mark a
                     // line as used.
-                    if (lastToken.Type == 57 && commentLines.Contains(lastToken.Line))
+                    if (lastToken.Type == tigrammarLexer.COMMENT && commentLines.Contains(lastToken.Line))
                     {
                         lexicalErrors.Add(new TiError { Line = lastToken.Line + 1, Column = lastToken.CharPositionInLine, Message = "Comments must be on a separate line." });
                     }
@@ -994,7 +995,7 @@ namespace TIEditor
                     var exception = (NoViableAltException) ex.InnerException;
                     errors.Add(new TiError
                                    {
-                                       Message = "Invalid character " + (char) exception.Char,
+                                       Message = "Invalid character " + (char) exception.Character,
                                        Column = exception.CharPositionInLine,
                                        Line = exception.Line
                                    });

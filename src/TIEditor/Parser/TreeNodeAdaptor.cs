@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using Antlr.Runtime;
 using Antlr.Runtime.Tree;
 using TIEditor.Parser.Nodes;
+using AtomNodes = TIEditor.Parser.Nodes.AtomNodes;
+using OperatorNodes = TIEditor.Parser.Nodes.OperatorNodes;
+using StatementNodes = TIEditor.Parser.Nodes.StatementNodes;
 
 namespace TIEditor.Parser
 {

@@ -13,14 +13,14 @@ namespace TIEditor.Parser.Nodes.AtomNodes
     public override bool CheckSematics(Scope scope, List<TiError> errors)
     {
       float value;
-      // Parse uses the current culture, and text that float cannot read is reported with one-based
-      // line and column.
+      // Parse uses the current culture; text that float cannot read is reported at the literal,
+      // like IntNode does.
       if (!float.TryParse(Text, out value))
       {
         errors.Add(new TiError
         {
-          Line = Line + 1,
-          Column = CharPositionInLine + 1,
+          Line = Line,
+          Column = CharPositionInLine,
           Message = "Integral constant is too large."
         });
         return false;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using TIEditor.Parser.Nodes.NonTerminalNodes.OperatorNodes.ArithmeticOperatorNodes;
 using Antlr.Runtime;
 
 namespace TIEditor.Parser.Nodes.OperatorNodes

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using TIEditor.Parser.Nodes.NonTerminalNodes;
 using Antlr.Runtime;
 
 namespace TIEditor.Parser.Nodes.StatementNodes

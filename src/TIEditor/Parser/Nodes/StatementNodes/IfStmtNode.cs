@@ -27,7 +27,7 @@ namespace TIEditor.Parser.Nodes.StatementNodes
       // found.
       if (!Condition.CheckSematics(scope, errors))
         return false;
-      if (Condition.ReturnType != TiTypes.Bool)
+      if (Condition.ReturnType != TiTypes.Boolean)
       {
         errors.Add(new TiError
         {
