@@ -38,13 +38,14 @@ namespace TIEditor.CodeCompletion
             set
             {
                 _label.Text = value;
+                // Mono focuses a form that is shown: the focus goes back to where the typing was.
+                Control typing = Owner;
+                while (typing is ContainerControl && ((ContainerControl) typing).ActiveControl != null)
+                    typing = ((ContainerControl) typing).ActiveControl;
                 Show();
+                if (typing != null)
+                    typing.Focus();
             }
-        }
-
-        protected override bool ShowWithoutActivation
-        {
-            get { return true; }
         }
 
         /// <summary>
