@@ -923,7 +923,7 @@ namespace TIEditor
 
                 while (lastToken.Type != tigrammarLexer.EOF)
                 {
-                    // A comment token that falls on a line where an
+                    // A comment token (checked here by its type) that falls on a line where an
                     // earlier token was seen is an error. Only tokens not on channel 99 mark a
                     // line as used.
                     if (lastToken.Type == tigrammarLexer.COMMENT && commentLines.Contains(lastToken.Line))
