@@ -86,10 +86,8 @@ namespace IDE
                     for (int i = 1; i < 3 ; i++)
                     {
                         string varArg = VarArgsName.Replace("$n$", i.ToString());
-                        m += ", " + varArg + " as " + ArgsVarType;                  
+                        m += (m == "" ? "" : ", ") + varArg + " as " + ArgsVarType;                  
                     }
-                    // This appends after the fixed list, so with zero fixed arguments the
-                    // signature starts with ", ".
                     m += ", ..., ";
                     m += VarArgsName.Replace("$n$", "N") + " as " + ArgsVarType;
                     definitions[0] = m;

@@ -31,8 +31,8 @@ namespace TIEditor
         /// </summary>
         private const string Header = "$$$PROGRAM_GENERATED_FILE\n" +
                                       "$$$THIS FILE CONTAINS 4 SECTIONS SEPARATED BY COMMENTS.\n" +
-                                      "$$$PLEASE DON’T PLAYAROUND WITH THIS FILE IN A TEXT EDITOR\n" +
-                                      "$$$UNLESS YOU KNOW WHAT YOU’RE DOING\n";
+                                      "$$$PLEASE DON'T PLAYAROUND WITH THIS FILE IN A TEXT EDITOR\n" +
+                                      "$$$UNLESS YOU KNOW WHAT YOU'RE DOING\n";
 
         private const string Prolog = "$$$PROLOG\n" +
                                       "{0}\n" +
@@ -123,7 +123,6 @@ namespace TIEditor
             for (int i = 0; i < _editors.Length; i++)
             {
                 _editors[i] = this.NewEditor(i);
-                _editors[i].ActiveTextAreaControl.TextArea.KeyDown += new KeyEventHandler(this.TextAreaKeyDown);
             }
 
             MyXmlParser xmlDefinedFunctions = null;
@@ -548,7 +547,7 @@ namespace TIEditor
                                     function.VarArgsExample.Replace("$n$", idx.ToString()).Replace("    ", ""));
                             }
 
-                            vartxt = vartxt + ", " + argName + " as " + function.ArgsVarType;
+                            vartxt = vartxt + (i == 0 ? "" : ", ") + argName + " as " + function.ArgsVarType;
                         }
 
                         if (function.HasArgsVar)
@@ -825,8 +824,8 @@ namespace TIEditor
                 {
                     var content = _editors[i].Text;
 
-                    // The "<START>\n" prefix shifts token lines by one. That is why the caret line
-                    // is compared with +1.
+                    // Token lines count from 1 and the "<START>\n" prefix shifts them by one more.
+                    // That is why the caret line is compared with +2.
                     ANTLRStringStream AS = new ANTLRStringStream("<START>\n" + content + "\n<EOF>");
                     tigrammarLexer lexer = new tigrammarLexer(AS);
                     CommonTokenStream cs = new CommonTokenStream(lexer);
@@ -843,7 +842,7 @@ namespace TIEditor
 
                             // Tokens at or after the caret stop the scan, so the word being typed
                             // is not offered as an existing variable.
-                            if ((token.Line > active.Caret.Line + 1) || (token.Line == active.Caret.Line + 1 && token.CharPositionInLine + token.Text.Length >= active.Caret.Column))
+                            if ((token.Line > active.Caret.Line + 2) || (token.Line == active.Caret.Line + 2 && token.CharPositionInLine + token.Text.Length >= active.Caret.Column))
                             {
                                 break;
                             }
@@ -881,6 +880,14 @@ namespace TIEditor
         private IEnumerable<TiError> CheckErrors(int tagNumber)
         {
             var errors = new List<TiError>();
+
+            // Variables carry over from section to section during a full check. Section 0 starts
+            // from an empty carried scope, even when its text fails to parse, so CheckErrors() must
+            // run sections in order 0 to 3.
+            if (tagNumber == 0)
+            {
+                lastScope = new Scope();
+            }
 
             try
             {
@@ -947,14 +954,6 @@ namespace TIEditor
                     ((TreeNodeAdaptor) p.TreeAdaptor)._Errors.Add(error);
                 }
 
-                // Variables carry over from section to section during a full check. Section 0
-                // starts from an empty carried scope, so CheckErrors() must run sections in order
-                // 0 to 3.
-                if (tagNumber == 0)
-                {
-                    lastScope = new Scope();
-                }
-
                 // If there are syntax or comment errors, the semantic check is skipped. The
                 // carried scope is then left as it was from the previous section.
                 if (((TreeNodeAdaptor)p.TreeAdaptor)._Errors.Count > 0)
@@ -1003,8 +1002,8 @@ namespace TIEditor
                 else if (ex.InnerException is MismatchedTokenException)
                 {
                     var exception = (MismatchedTokenException) ex.InnerException;
-                    // Expecting is a token type number, and here it is cast directly to a
-                    // character for the message.
+                    // Only the lexer's mismatches reach this point (the parser turns its own into
+                    // error nodes), and for those Expecting is the expected character.
                     var token = (char) exception.Expecting;
                     var message = string.Format("Missed Token, expecting \" {0} \".", token);
                     errors.Add(new TiError
@@ -1012,6 +1011,19 @@ namespace TIEditor
                                        Message = message,
                                        Line = exception.Line,
                                        Column = exception.CharPositionInLine
+                                   });
+                }
+                else
+                {
+                    // Any other failure is listed too, so the section is not shown as free of
+                    // errors; one with no position goes on the section's first line, which is
+                    // line 2 here because of the "<START>" line.
+                    var exception = ex.InnerException as RecognitionException;
+                    errors.Add(new TiError
+                                   {
+                                       Message = (ex.InnerException ?? ex).Message,
+                                       Line = exception != null ? exception.Line : 2,
+                                       Column = exception != null ? exception.CharPositionInLine : 0
                                    });
                 }
             }
@@ -1055,10 +1067,9 @@ namespace TIEditor
                     }
                     else if (c == ')')
                     {
-                        // For a nested ")", the scan jumps to the nearest "(" before it. Commas
+                        // For a nested ")", the scan jumps to the "(" that opens its group. Commas
                         // inside that group are then not counted.
                         offset = FirstOpenParentesis(textarea, offset);
-                        --offset;
                     }
                     --offset;
                 }
@@ -1077,10 +1088,15 @@ namespace TIEditor
         private static int FirstOpenParentesis(TextArea textarea, int offset)
         {
             IDocument document = textarea.Document;
+            int depth = 0;
 
             while (offset >= 0)
             {
-                if (document.GetCharAt(offset) == '(')
+                if (document.GetCharAt(offset) == ')')
+                {
+                    ++depth;
+                }
+                else if (document.GetCharAt(offset) == '(' && --depth == 0)
                 {
                     break;
                 }
@@ -1188,7 +1204,7 @@ namespace TIEditor
                                 function.VarArgsExample.Replace("$n$", idx.ToString()).Replace("    ", ""));
                         }
 
-                        vartxt = vartxt + ", " + argName + " as " + function.ArgsVarType;
+                        vartxt = vartxt + (i == 0 ? "" : ", ") + argName + " as " + function.ArgsVarType;
                     }
 
                     if (function.HasArgsVar)

@@ -48,8 +48,8 @@ namespace TIEditor{
                 // Seven is the length of "#region"; whatever follows it becomes the folded text.
                 var regionText = regionStartText.Substring(lenght_of_region_start + 7);
 
-                if (s.Trim(new[] { ' ', '\t' }).Length == 0)
-                    s = ". . .";
+                if (regionText.Trim(new[] { ' ', '\t' }).Length == 0)
+                    regionText = ". . .";
 
                 list.Add(new FoldMarker(document, region_start_line, lenght_of_region_start, i, start + "#endregion".Length,
                                  FoldType.Unspecified, regionText));

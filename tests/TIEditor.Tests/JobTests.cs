@@ -1,11 +1,16 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using ICSharpCode.TextEditor;
 using ICSharpCode.TextEditor.Gui.CompletionWindow;
 using IDE;
 using TIEditor;
+using TiFunction = TIEditor.Parser.TiFunction;
+using TiTypes = TIEditor.Parser.TiTypes;
 using TIEditor.TreeViewManager;
 using Xunit;
 
@@ -15,7 +20,7 @@ using Xunit;
 public class JobTests
 {
     private const string Header = "$$$PROGRAM_GENERATED_FILE\n$$$THIS FILE CONTAINS 4 SECTIONS SEPARATED BY COMMENTS.\n" +
-                                  "$$$PLEASE DON’T PLAYAROUND WITH THIS FILE IN A TEXT EDITOR\n$$$UNLESS YOU KNOW WHAT YOU’RE DOING\n";
+                                  "$$$PLEASE DON'T PLAYAROUND WITH THIS FILE IN A TEXT EDITOR\n$$$UNLESS YOU KNOW WHAT YOU'RE DOING\n";
 
     [Fact]
     public void StartShowsTheExplorerRootTheTabsAndTheErrorList()
@@ -65,27 +70,40 @@ public class JobTests
         MainForm form = Harness.NewForm();
         form.NewPage();
         TextEditorControl[] editors = Harness.Editors(form.ActivePage);
-        editors[0].Text = "total = 0\nname = 'ab' & Mid('xyz', 2)\nSource = name";
-        editors[2].Text = "While total < 10 && ~IsEmpty(Source)\n  total = total + Max(1, 2, 3)\n  If total > 5\n    Break\n  EndIf\nEnd\nSkipRecord";
-        editors[3].Text = "Print(name & ' ' & Today())";
+        Func<string[]> rows = () => form.ErrorList.Items.Cast<ListViewItem>()
+            .Select(row => string.Join("|", row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
+        // A number cut short stops the lexer; it is listed, and the sections after it are checked.
+        editors[0].Text = "total = 1.";
+        editors[3].Text = "SkipRecord";
         form.CheckErrors();
-        Assert.Empty(form.ErrorList.Items);
+        Assert.Equal(new[] { "PROLOG|1|10|A recognition error occurred.", "EPILOG|1|0|The name 'SkipRecord' does not exist in the current context." }, rows());
+
+        // A bare name calls a function whose arguments are all optional; a float is read with a dot
+        // whatever the culture, here one whose decimal separator is a comma.
+        Page._scopes[2].Add(new TiFunction("stamp", TiTypes.String, new List<TiTypes> { TiTypes.String }, new List<bool> { true }, TiTypes.Nothing));
+        editors[0].Text = "total = 0.5\nname = 'ab' & Mid('xyz', 2)\nSource = name";
+        editors[2].Text = "While total < 10 && ~IsEmpty(Source)\n  total = total + Max(1, 2, 3)\n  If total > 5\n    Break\n  EndIf\nEnd\nSkipRecord\nStamp";
+        editors[3].Text = "Print(name & ' ' & Today())";
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+        try { form.CheckErrors(); }
+        finally { Thread.CurrentThread.CurrentCulture = culture; }
+        Assert.Empty(rows());
 
         editors[1].Text = "Break";
         editors[3].Text = "Print(name)\nSkipRecord";
         form.CheckErrors();
-        Assert.Equal(new[] { "METADATA|1|0|No enclosing loop out of which to break.", "EPILOG|2|0|The name 'SkipRecord' does not exist in the current context." },
-            form.ErrorList.Items.Cast<ListViewItem>().Select(row => string.Join("|", row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))));
+        Assert.Equal(new[] { "METADATA|1|0|No enclosing loop out of which to break.", "EPILOG|2|0|The name 'SkipRecord' does not exist in the current context." }, rows());
     }
 
     [Fact]
     public void CompletionOffersKeywordsDefinitionsAndTheVariablesAssignedBeforeTheCaret()
     {
-        Page page = Harness.NewPage("before = 1\nsource = 'a'", "", "inside = 2\nnext = \nafter = 3");
-        TextArea area = Harness.Caret(page, 2, 1, 7);
+        Page page = Harness.NewPage("before = 1\nsource = 'a'", "", "inside = 2\nsame = 1 next = \nafter = 3");
+        TextArea area = Harness.Caret(page, 2, 1, 16);
         page.DisplayWordCompletion();
         var offered = Page.CodeCompletionProvider.GenerateCompletionData("", area, ' ').Select(d => d.Text).ToList();
-        Assert.Empty(new[] { "While", "EndIf", "Mid", "IsEmpty", "True", "Source", "before", "inside" }.Except(offered));
+        Assert.Empty(new[] { "While", "EndIf", "Mid", "IsEmpty", "True", "Source", "before", "inside", "same" }.Except(offered));
         Assert.Empty(offered.Intersect(new[] { "after", "source" }));
 
         Harness.Editors(page)[2].Text = "total = Le";

@@ -11,8 +11,8 @@ namespace TIEditor.TreeViewManager
 
     private const string _header = "$$$PROGRAM_GENERATED_FILE\n" +
                                    "$$$THIS FILE CONTAINS 4 SECTIONS SEPARATED BY COMMENTS.\n" +
-                                   "$$$PLEASE DON’T PLAYAROUND WITH THIS FILE IN A TEXT EDITOR\n" +
-                                   "$$$UNLESS YOU KNOW WHAT YOU’RE DOING\n";
+                                   "$$$PLEASE DON'T PLAYAROUND WITH THIS FILE IN A TEXT EDITOR\n" +
+                                   "$$$UNLESS YOU KNOW WHAT YOU'RE DOING\n";
     private const string _prolog = "$$$PROLOG\n\n$$$END PROLOG\n";
     private const string _metadata = "$$$METADATA\n\n$$$END METADATA\n";
     private const string _data = "$$$DATA\n\n$$$END DATA\n";

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using Antlr.Runtime;
 
 namespace TIEditor.Parser.Nodes.AtomNodes
@@ -13,9 +14,9 @@ namespace TIEditor.Parser.Nodes.AtomNodes
     public override bool CheckSematics(Scope scope, List<TiError> errors)
     {
       float value;
-      // Parse uses the current culture; text that float cannot read is reported at the literal,
-      // like IntNode does.
-      if (!float.TryParse(Text, out value))
+      // A literal is always written with a dot, whatever the machine's culture; text that float
+      // cannot read is reported at the literal, like IntNode does.
+      if (!float.TryParse(Text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
       {
         errors.Add(new TiError
         {

@@ -68,9 +68,9 @@ namespace TIEditor.Parser.Nodes.StatementNodes
             for (int i = 0; i < tree. ChildCount; i++)
             {
                 AllNodesBefore((TreeNode)tree.GetChild(i),node,nodes);
-                // Once node is found under child i, later siblings come after it and are not
-                // visited.
-                if (tree.GetChild(i) == node)
+                // Once node is found at or under child i, later siblings come after it and are
+                // not visited.
+                if (tree.GetChild(i) == node || node.GetAncestors().Contains(tree.GetChild(i)))
                 {
                     return;                
                 }

@@ -35,9 +35,9 @@ namespace TIEditor.Parser.Nodes.StatementNodes
             if (scope.ContainsFunction(Id.ToLower()))
             {
                 TiFunction fun = scope.GetFunction(Id.ToLower());
-                // A bare identifier is a call without arguments, so it is only valid for a
-                // function with no fixed and no variable arguments.
-                if (fun.FixedArgs.Count > 0 || fun.HasVarArgs)
+                // A bare identifier is a call without arguments, so, as for an explicit call, it
+                // is only valid for a function none of whose arguments is required.
+                if (fun.NonOptionalArgs > 0)
                 {
                     errors.Add(new TiError()
                     {
