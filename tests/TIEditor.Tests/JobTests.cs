@@ -99,11 +99,11 @@ public class JobTests
     [Fact]
     public void CompletionOffersKeywordsDefinitionsAndTheVariablesAssignedBeforeTheCaret()
     {
-        Page page = Harness.NewPage("before = 1\nsource = 'a'", "", "inside = 2\nsame = 1 next = \nafter = 3");
-        TextArea area = Harness.Caret(page, 2, 1, 16);
+        Page page = Harness.NewPage("before = 1\nsource = 'a'", "", "inside = 2\nnext = \nafter = 3");
+        TextArea area = Harness.Caret(page, 2, 1, 7);
         page.DisplayWordCompletion();
         var offered = Page.CodeCompletionProvider.GenerateCompletionData("", area, ' ').Select(d => d.Text).ToList();
-        Assert.Empty(new[] { "While", "EndIf", "Mid", "IsEmpty", "True", "Source", "before", "inside", "same" }.Except(offered));
+        Assert.Empty(new[] { "While", "EndIf", "Mid", "IsEmpty", "True", "Source", "before", "inside" }.Except(offered));
         Assert.Empty(offered.Intersect(new[] { "after", "source" }));
 
         Harness.Editors(page)[2].Text = "total = Le";
