@@ -234,7 +234,7 @@ namespace TIEditor
 
                 p.program();
 
-                if (adaptor.A > 0)
+                if (adaptor.ErrorCount > 0)
                 {
                     throw new Exception("error");
                 }

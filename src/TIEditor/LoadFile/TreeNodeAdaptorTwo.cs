@@ -11,7 +11,7 @@ namespace TIEditor.LoadFile
         /// <summary>
         /// Counts how many error nodes were created while the tree was built.
         /// </summary>
-        public int A;
+        public int ErrorCount;
         /// <summary>
         /// Metodo para manejo de errores en los nodos del arbol
         /// </summary>
@@ -23,7 +23,7 @@ namespace TIEditor.LoadFile
         public override object ErrorNode(ITokenStream input, IToken start, IToken stop, RecognitionException e)
         {
             // Each parse error raises the count before the standard error node is returned.
-            A = A + 1;
+            ErrorCount = ErrorCount + 1;
             return base.ErrorNode(input, start, stop, e);            
         }
 
