@@ -951,14 +951,14 @@ namespace TIEditor
 
                 foreach (var error in lexicalErrors)
                 {
-                    ((TreeNodeAdaptor) p.TreeAdaptor)._Errors.Add(error);
+                    adaptor._Errors.Add(error);
                 }
 
                 // If there are syntax or comment errors, the semantic check is skipped. The
                 // carried scope is then left as it was from the previous section.
-                if (((TreeNodeAdaptor)p.TreeAdaptor)._Errors.Count > 0)
+                if (adaptor._Errors.Count > 0)
                 {
-                    errors.AddRange(((TreeNodeAdaptor)p.TreeAdaptor)._Errors);
+                    errors.AddRange(adaptor._Errors);
                 }
                 else if (program.Tree != null)
                 {

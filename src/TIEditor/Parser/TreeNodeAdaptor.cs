@@ -35,18 +35,17 @@ namespace TIEditor.Parser
                 // A missing type of 0 or less has no entry to show from the token names, so it is
                 // reported as EOF.
                 var expecting = missingTokenException.MissingType > 0 ? tigrammarParser.tokenNames[missingTokenException.MissingType] : "EOF";
-                string message = string.Format("Unexpected token: {0}, expecting: {1}", ((RecognitionException)missingTokenException).Token.Text, expecting);
+                string message = string.Format("Unexpected token: {0}, expecting: {1}", missingTokenException.Token.Text, expecting);
                 _Errors.Add(new TiError { Message = message, Line = e.Token.Line, Column = e.Token.CharPositionInLine });
             } else if (e is MismatchedTokenException)
             {
                 var mismatchedTokenException = (MismatchedTokenException)e;
                 var expecting = mismatchedTokenException.Expecting > 0 ? tigrammarParser.tokenNames[mismatchedTokenException.Expecting] : "EOF";
-                string message = string.Format("Unexpected token: {0}, expecting: {1}.", ((RecognitionException)mismatchedTokenException).Token.Text, expecting);
+                string message = string.Format("Unexpected token: {0}, expecting: {1}.", mismatchedTokenException.Token.Text, expecting);
                 _Errors.Add(new TiError { Message = message, Line = e.Token.Line, Column = e.Token.CharPositionInLine });
 			} else if (e is NoViableAltException)
             {
-                var noViableAltException = (NoViableAltException)e;
-                string message = string.Format("No recognizable alternative exists for: {0}", ((RecognitionException)noViableAltException).Token.Text);        
+                string message = string.Format("No recognizable alternative exists for: {0}", e.Token.Text);        
                 _Errors.Add(new TiError { Message = message, Line = e.Token.Line, Column = e.Token.CharPositionInLine });
 			} else
 			{
