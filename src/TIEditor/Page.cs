@@ -125,9 +125,6 @@ namespace TIEditor
                 _editors[i] = this.NewEditor(i);
             }
 
-            MyXmlParser xmlDefinedFunctions = null;
-            MyXmlParser xmlSystemFunctions = null;
-
             // Scopes are built only once. FunctionDefinitions and SystemVariablesDefinitions are
             // read from the XML files only when no earlier Page has already loaded them.
             if (_scopes == null)
@@ -136,14 +133,12 @@ namespace TIEditor
 
                 if (FunctionDefinitions == null)
                 {
-                    xmlDefinedFunctions = new MyXmlParser("functions.xml");
-                    FunctionDefinitions = xmlDefinedFunctions.Functions;
+                    FunctionDefinitions = new MyXmlParser("functions.xml").Functions;
                 }
 
                 if (SystemVariablesDefinitions == null)
                 {
-                    xmlSystemFunctions = new MyXmlParser("systemvars.xml");
-                    SystemVariablesDefinitions = xmlSystemFunctions.Variables;
+                    SystemVariablesDefinitions = new MyXmlParser("systemvars.xml").Variables;
                 }
 
                 for (int i = 0; i < 4; i++)

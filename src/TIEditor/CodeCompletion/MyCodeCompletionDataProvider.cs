@@ -128,8 +128,7 @@ namespace TIEditor.CodeCompletion
             {
                 // Skips names that clash with keywords, functions or system variables, so these
                 // keep their own icon and help.
-                var p = data.Where(x => x.Text == item.Text).Count();
-                if (p == 0)
+                if (data.Where(x => x.Text == item.Text).Count() == 0)
                     data.Add(item);
             }
         }

@@ -54,9 +54,7 @@ namespace TIEditor.TreeViewManager
         {
           if(File.Exists(Path + "\\" + value + ".ti"))
             throw new System.Exception("There is a file with the same name");
-          string file1 = Direction;
-          string file2 = Path + "\\" + value + ".ti";
-          File.Move(file1, file2);
+          File.Move(Direction, Path + "\\" + value + ".ti");
           Text = value;
           while (!File.Exists(Direction)) ;
         }

@@ -23,7 +23,6 @@ namespace TIEditor.Parser.Nodes.StatementNodes
         public override bool CheckSematics(Scope scope, System.Collections.Generic.List<TiError> errors)
         {
             TreeNode program = this;
-            int cont = 0;
             
 
             // Climbs to the root so that every node before this comment in the whole program can
@@ -37,8 +36,7 @@ namespace TIEditor.Parser.Nodes.StatementNodes
                 // Any earlier node on the same line means the comment shares a line with other
                 // code, which is reported as an error.
                 var coincideLinea = Nodos.Where(x => x.Line == this.Line); //verificamos si el nodo antes del mismo tiene la misma linea de tal forma que nos permita definir errores
-                cont = coincideLinea.Count();
-                if (cont != 0)
+                if (coincideLinea.Count() != 0)
                 {
                     errors.Add(new TiError()
                     {

@@ -14,8 +14,7 @@ namespace TIEditor.Parser.Nodes.StatementNodes
         {
             get
             {
-                string id = GetChild(0).Text;
-                return id;
+                return GetChild(0).Text;
             }
         }
 

@@ -18,9 +18,7 @@ namespace TIEditor.Parser.Nodes.OperatorNodes.LogicOperators
         {
             // Operands are checked first; if they fail, no further error is added here, so one
             // fault is not reported twice.
-            bool node1 = base.CheckSematics(scope, errors);
-
-            if (!node1)
+            if (!base.CheckSematics(scope, errors))
                 return false;
 
             // Left operand is checked before the right, and only the first mismatch gets an error.
