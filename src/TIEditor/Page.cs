@@ -245,7 +245,7 @@ namespace TIEditor
                 tifilegrammarLexer lexer = new tifilegrammarLexer(aS);
                 CommonTokenStream cs = new CommonTokenStream(lexer);
                 cs.Reset();
-                for (IToken token = cs.TokenSource.NextToken(); token.Type != -1; token = cs.TokenSource.NextToken())
+                for (IToken token = cs.TokenSource.NextToken(); token.Type != tifilegrammarLexer.EOF; token = cs.TokenSource.NextToken())
                 {
                     switch (token.Channel)
                     {
