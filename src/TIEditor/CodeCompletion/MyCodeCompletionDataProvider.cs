@@ -89,11 +89,11 @@ namespace TIEditor.CodeCompletion
                 delStartOffset++;
 
             textArea.Document.Replace(insertionOffset, delStartOffset, data.Text);
-            TextLocation daerp = textArea.Document.OffsetToPosition(insertionOffset);
+            TextLocation insertionLocation = textArea.Document.OffsetToPosition(insertionOffset);
 
             // Caret column is the insertion column plus the inserted length, on the caret's
             // current line.
-            textArea.Caret.Position = new TextLocation(daerp.Column + data.Text.Length, textArea.Caret.Line);
+            textArea.Caret.Position = new TextLocation(insertionLocation.Column + data.Text.Length, textArea.Caret.Line);
             return true;
         }
 
